@@ -1,0 +1,4 @@
+using Xunit;
+
+// The tests share the registry key and the UI culture.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
