@@ -13,6 +13,9 @@ namespace MFScanUtility.Tests
     /// </summary>
     public class ViewModelTests
     {
+        /// <summary>
+        /// Write the devices as subkeys, initialize a view model as MainWindow does, then remove them.
+        /// </summary>
         private static MainWindowViewModel initializeWith(params string[] devices)
         {
             foreach (string device in devices)
