@@ -35,7 +35,7 @@ namespace MFScanUtility.Views
         /// Command id of the About entry. WndProc matches it against the wParam of WM_SYSCOMMAND,
         /// so both uses must stay the same value.
         /// </summary>
-        private readonly IntPtr ITEMONEID = new IntPtr(1000);
+        private readonly IntPtr IDM_ABOUT = new IntPtr(1000);
         /// <summary>
         /// 274 is 0x0112, the message sent when an item of the system menu is chosen.
         /// </summary>
@@ -128,7 +128,7 @@ namespace MFScanUtility.Views
                 // Flags 0x400 | 0x800 append a separator, so the About entry sits apart from the
                 // standard items.
                 NativeMethods.InsertMenu(sysMenu, -1, this.MF_BYPOSITION | this.MF_SEPARATOR, IntPtr.Zero, string.Empty);
-                NativeMethods.InsertMenu(sysMenu, -1, this.MF_BYPOSITION, this.ITEMONEID, aboutDialogMenu);
+                NativeMethods.InsertMenu(sysMenu, -1, this.MF_BYPOSITION, this.IDM_ABOUT, aboutDialogMenu);
 
                 hwndSource.AddHook(this.WndProc);
             }
@@ -151,7 +151,7 @@ namespace MFScanUtility.Views
             try
             {
                 // Every other message passes through unchanged, because handled stays false.
-                if (msg == this.WM_SYSCOMMAND && wparam == this.ITEMONEID)
+                if (msg == this.WM_SYSCOMMAND && wparam == this.IDM_ABOUT)
                 {
                     Window aboutWindow = new AboutWindow() { FlowDirection = _localizationInfo.PageFlowDirection };
                     aboutWindow.Owner = this;
