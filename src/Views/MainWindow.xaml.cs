@@ -42,7 +42,7 @@ namespace MFScanUtility.Views
         private readonly int WM_SYSCOMMAND = 274;
         private MessageWindow _messageWindow;
         private SubWindow _subWindow;
-        private MFScanUtility.Localization.LocalizationInfo _localizationInfo;
+        private LocalizationInfo _localizationInfo;
 
         /// <summary>
         /// Initializes the MainWindow
@@ -54,7 +54,7 @@ namespace MFScanUtility.Views
             // Culture is set before any localized text or flow direction is read below.
             CurrentResourceLoader.InitializeCultureInfo();
 
-            _localizationInfo = new MFScanUtility.Localization.LocalizationInfo();
+            _localizationInfo = new LocalizationInfo();
 
             // Initializes the MessageWindow
             _messageWindow = new MessageWindow();
@@ -193,11 +193,10 @@ namespace MFScanUtility.Views
             {
                 // Invoke, because the close events may come from a thread other than the UI
                 // thread.
-                this.Dispatcher.Invoke((Action)(() =>
+                this.Dispatcher.Invoke(() =>
                 {
                     _subWindow.Close();
-                })
-                );
+                });
             }
         }
 
