@@ -42,9 +42,8 @@ namespace MFScanUtility.Views
         private void MessageWindow_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             MessageWindowViewModel viewModel = this.DataContext as MessageWindowViewModel;
-            // Hides when the view model is missing too, because the null-conditional gives null
-            // and the comparison then fails... only when IsVisible is false. A missing view model
-            // goes to the focus branch.
+            // Hides only when the view model reports not visible. A missing view model gives null,
+            // which is not false, so it goes to the focus branch.
             if (viewModel?.IsVisible == false)
             {
                 this.Hide();
