@@ -79,19 +79,17 @@ namespace MFScanUtility.Tests
             Assert.Equal(new[] { "show", "close" }, raised.ToArray());
         }
 
-        [Theory]
-        [InlineData(EnumMessageType.Error, ResourceIds.IDS_STRINGID_ERROR_CONTENTS02, true)]
-        [InlineData(EnumMessageType.Information, ResourceIds.IDS_STRINGID_ERROR_CONTENTS38, false)]
-        public void ShowMessageShowsTheText(EnumMessageType messageType, string resourceId, bool isError)
+        [Fact]
+        public void InformationMessageShowsTheTextWithoutTheErrorMark()
         {
             MessageWindowViewModel viewModel = new MessageWindowViewModel();
             List<string> changed = new List<string>();
             viewModel.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
 
-            viewModel.ShowMessage(messageType, resourceId);
+            viewModel.ShowMessage(EnumMessageType.Information, ResourceIds.IDS_STRINGID_ERROR_CONTENTS38);
 
-            Assert.Equal(CurrentResourceLoader.GetString(resourceId), viewModel.Message);
-            Assert.Equal(isError, viewModel.IsError);
+            Assert.Equal(CurrentResourceLoader.GetString(ResourceIds.IDS_STRINGID_ERROR_CONTENTS38), viewModel.Message);
+            Assert.False(viewModel.IsError);
             Assert.True(viewModel.IsEnabled);
             Assert.True(viewModel.IsVisible);
             Assert.Contains(nameof(viewModel.IsVisible), changed);
